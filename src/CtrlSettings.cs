@@ -3,8 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.Editors;
-using GSDK;
 
 namespace JalriVo
 {

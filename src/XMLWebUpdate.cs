@@ -5,14 +5,6 @@ using System.Net;
 
 namespace JalriVo
 {
-	public enum UpdateType
-	{
-		TYPE_FEATURE   = 0,
-		TYPE_PATCH     = 1,
-		TYPE_NONE      = 2,
-		TYPE_OTHER     = 3
-	}
-
 	public class XMLWebUpdate
 	{
 		public bool fNetworkConnected;

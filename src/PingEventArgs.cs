@@ -1,0 +1,11 @@
+using System;
+
+namespace JalriVo
+{
+	/// <summary>
+	/// Arguments of EventHandlerFoundComputer.
+	/// </summary>
+	public class PingEventArgs : EventArgs
+	{
+	}
+}
