@@ -1,0 +1,200 @@
+// Test helpers: a stand-in job server per test, the program's main window logged in to it,
+// and the modal dialogs a test answers while an action runs.
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using JalriVo;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace JalriVo.Tests
+{
+    /// <summary>
+    /// The job server's stand-in (stubs/jobserver.py) serving a fresh share under /tmp.
+    /// With MONO_IOMAP=all the server name tmp\NAME maps \\tmp\NAME\BRIROTECJobs\ to that folder.
+    /// </summary>
+    public sealed class Server : IDisposable
+    {
+        public static readonly string sRepo = FindRepo();
+        public readonly string sName;
+        public readonly string sShare;
+        private Process myService;
+
+        public Server(bool fRunning = true)
+        {
+            string sFolder = "jalrivo-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            sName = "tmp\\" + sFolder;
+            sShare = "/tmp/" + sFolder + "/BRIROTECJobs/";
+            myService = Run("python3", "stubs/jobserver.py " + sName.Replace('\\', '/'));
+            Assert.True(Ui.WaitFor(() => File.Exists(sShare + "Log/BRIROTECService.log")), "the stand-in laid out no share");
+            if (!fRunning)
+            {
+                Stop();
+            }
+        }
+
+        public static Process Run(string sFile, string sArgs)
+        {
+            ProcessStartInfo myInfo = new ProcessStartInfo(sFile, sArgs) { WorkingDirectory = sRepo, UseShellExecute = false };
+            return Process.Start(myInfo);
+        }
+
+        public void Stop()
+        {
+            if (!myService.HasExited)
+            {
+                myService.Kill();
+                myService.WaitForExit();
+            }
+        }
+
+        public string Read(string sFile)
+        {
+            return File.ReadAllText(sShare + sFile);
+        }
+
+        public void Dispose()
+        {
+            Stop();
+            Directory.Delete(Path.GetDirectoryName(sShare.TrimEnd('/')), true);
+        }
+
+        private static string FindRepo()
+        {
+            string sDir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(sDir, "stubs", "jobserver.py")))
+            {
+                sDir = Path.GetDirectoryName(sDir);
+            }
+            return sDir;
+        }
+    }
+
+    public static class Ui
+    {
+        public const string sPassword = "AdminUtil1";
+        public static readonly string sUserSettings = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "/PTI/JalriVo/PTAdminUserSettings.xml";
+
+        public static T Get<T>(object owner, string sField)
+        {
+            return (T)owner.GetType().GetField(sField, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        public static void Call(object owner, string sMethod)
+        {
+            owner.GetType().GetMethod(sMethod, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { owner, EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Pumps the message loop until the condition holds; false after the time-out.
+        /// </summary>
+        public static bool WaitFor(Func<bool> condition, int nMilliseconds = 15000)
+        {
+            Stopwatch myWatch = Stopwatch.StartNew();
+            while (!condition())
+            {
+                if (myWatch.ElapsedMilliseconds > nMilliseconds)
+                    return false;
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Writes the user settings the program reads at start: English, and the update site.
+        /// </summary>
+        public static void NewUserSettings(string sWebUpdate = "http://localhost:1/")
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(sUserSettings));
+            File.WriteAllText(sUserSettings, "<USER_SETTINGS><APP_SETTINGS><LANGUAGE>0</LANGUAGE><WEB_UPDATE>" + sWebUpdate + "</WEB_UPDATE></APP_SETTINGS></USER_SETTINGS>");
+        }
+
+        /// <summary>
+        /// Starts the program's main window as Main does and logs in to the server. The user
+        /// settings are left as they are when fNewSettings is false.
+        /// </summary>
+        public static Form1 Start(Server myServer, bool fNewSettings = true)
+        {
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en-US");
+            if (fNewSettings)
+                NewUserSettings();
+            Form1 myForm = new Form1(myServer.sName);
+            Answer(myForm.Show, Login(myServer.sName, sPassword));
+            return myForm;
+        }
+
+        /// <summary>
+        /// Fills in the login dialog and presses OK.
+        /// </summary>
+        public static Action<Form> Login(string sServer, string sPasswordIn)
+        {
+            return f =>
+            {
+                Get<Control>(f, "comboBoxExServer").Text = sServer;
+                Get<Control>(f, "textBoxXPassword").Text = sPasswordIn;
+                Get<Button>(f, "buttonXOK").PerformClick();
+            };
+        }
+
+        public static Action<Form> Press(DialogResult myResult)
+        {
+            return f => f.DialogResult = myResult;
+        }
+
+        /// <summary>
+        /// Runs the action and hands each modal dialog that opens meanwhile to the next answer.
+        /// Returns the dialogs' texts (a message box's message) in the order they opened.
+        /// </summary>
+        public static List<string> Answer(Action action, params Action<Form>[] answers)
+        {
+            List<string> texts = new List<string>();
+            Queue<Action<Form>> myAnswers = new Queue<Action<Form>>(answers);
+            System.Windows.Forms.Timer myTimer = new System.Windows.Forms.Timer { Interval = 100 };
+            myTimer.Tick += delegate
+            {
+                Form myDialog = TopDialog();
+                if (myDialog != null && myAnswers.Count > 0)
+                {
+                    texts.Add(TextOf(myDialog));
+                    myAnswers.Dequeue()(myDialog);
+                }
+            };
+            myTimer.Start();
+            try
+            {
+                action();
+                Assert.True(WaitFor(() => myAnswers.Count == 0 && TopDialog() == null), "dialogs left: " + myAnswers.Count);
+            }
+            finally
+            {
+                myTimer.Dispose();
+            }
+            return texts;
+        }
+
+        private static Form TopDialog()
+        {
+            for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
+            {
+                Form myForm = Application.OpenForms[i];
+                if (myForm.Modal && myForm.Visible && myForm.DialogResult == DialogResult.None)
+                    return myForm;
+            }
+            return null;
+        }
+
+        // Mono's message box paints its message, which it keeps in a private field.
+        private static string TextOf(Form myDialog)
+        {
+            FieldInfo myField = myDialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+            return myField != null ? (string)myField.GetValue(myDialog) : myDialog.Text;
+        }
+    }
+}
