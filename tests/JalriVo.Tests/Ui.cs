@@ -25,11 +25,10 @@ namespace JalriVo.Tests
         public readonly string sShare;
         private Process myService;
 
-        public Server(bool fRunning = true)
+        public Server(bool fRunning = true, string sNameIn = null)
         {
-            string sFolder = "jalrivo-" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            sName = "tmp\\" + sFolder;
-            sShare = "/tmp/" + sFolder + "/BRIROTECJobs/";
+            sName = sNameIn ?? "tmp\\jalrivo-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            sShare = "/" + sName.Replace('\\', '/') + "/BRIROTECJobs/";
             myService = Run("python3", "stubs/jobserver.py " + sName.Replace('\\', '/'));
             Assert.True(Ui.WaitFor(() => File.Exists(sShare + "Log/BRIROTECService.log")), "the stand-in laid out no share");
             if (!fRunning)
@@ -61,7 +60,9 @@ namespace JalriVo.Tests
         public void Dispose()
         {
             Stop();
-            Directory.Delete(Path.GetDirectoryName(sShare.TrimEnd('/')), true);
+            Directory.Delete(sShare, true);
+            if (Directory.GetFileSystemEntries(Path.GetDirectoryName(sShare.TrimEnd('/'))).Length == 0)
+                Directory.Delete(Path.GetDirectoryName(sShare.TrimEnd('/')));
         }
 
         private static string FindRepo()
@@ -139,7 +140,9 @@ namespace JalriVo.Tests
             {
                 Get<Control>(f, "comboBoxExServer").Text = sServer;
                 Get<Control>(f, "textBoxXPassword").Text = sPasswordIn;
-                Get<Button>(f, "buttonXOK").PerformClick();
+                // Mono's timer does not tick again inside its own Tick, so a message box that
+                // OK opens must be answered from outside it.
+                f.BeginInvoke((Action)Get<Button>(f, "buttonXOK").PerformClick);
             };
         }
 
