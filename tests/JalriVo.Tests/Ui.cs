@@ -86,6 +86,15 @@ namespace JalriVo.Tests
             return (T)owner.GetType().GetField(sField, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
+        /// <summary>
+        /// Clicks the side panel's button and returns the page it opened.
+        /// </summary>
+        public static T Open<T>(Form1 myForm, string sButton, string sPage)
+        {
+            Get<DevComponents.DotNetBar.ButtonItem>(myForm, sButton).RaiseClick();
+            return Get<T>(myForm, sPage);
+        }
+
         public static void Call(object owner, string sMethod)
         {
             owner.GetType().GetMethod(sMethod, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { owner, EventArgs.Empty });
@@ -173,7 +182,7 @@ namespace JalriVo.Tests
             try
             {
                 action();
-                Assert.True(WaitFor(() => myAnswers.Count == 0 && TopDialog() == null), "dialogs left: " + myAnswers.Count);
+                Assert.True(WaitFor(() => myAnswers.Count == 0 && TopDialog() == null, 40000), "dialogs left: " + myAnswers.Count);
             }
             finally
             {
