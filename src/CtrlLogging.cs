@@ -94,6 +94,7 @@ namespace JalriVo
                             if (lineItems.Length > 4)
                             {
                                 DateTime dt = new DateTime();
+                                fDateTime = false;
 
                                 if (lineItems.Length > 8)
                                 {
@@ -245,6 +246,7 @@ namespace JalriVo
                     {
                         string[] lineItems = sLogLine.Split(sDelimiter.ToCharArray());
                         DateTime dt = new DateTime();
+                        fDateTime = false;
 
                         if (lineItems.Length >= 9)
                         {

@@ -95,9 +95,12 @@ namespace JalriVo.Tests
             return Get<T>(myForm, sPage);
         }
 
-        public static void Call(object owner, string sMethod)
+        /// <summary>
+        /// Calls an event handler of the page, as its control would.
+        /// </summary>
+        public static void Call(object owner, string sMethod, EventArgs e = null)
         {
-            owner.GetType().GetMethod(sMethod, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { owner, EventArgs.Empty });
+            owner.GetType().GetMethod(sMethod, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { owner, e ?? EventArgs.Empty });
         }
 
         /// <summary>
