@@ -37,7 +37,7 @@ namespace JalriVo
                 Directory.CreateDirectory(@"\\" + sServer + @"\" + "BRIROTECJobs" + @"\" + "Reports");
             }
 
-            fileSystemWatcher1.Path = @"\\" + sServer + @"\" + "BRIROTECJobs" + @"\" + "Reports";
+            fileSystemWatcher1.Path = new DirectoryInfo(@"\\" + sServer + @"\" + "BRIROTECJobs" + @"\" + "Reports").FullName;
             UpdateUI(null);
         }
 

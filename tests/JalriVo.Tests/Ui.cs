@@ -76,6 +76,43 @@ namespace JalriVo.Tests
         }
     }
 
+    /// <summary>
+    /// The update site's stand-in: a copy of stubs/update-site served on a port of this machine.
+    /// </summary>
+    public sealed class UpdateSite : IDisposable
+    {
+        public readonly string sFolder = Path.Combine(Path.GetTempPath(), "jalrivo-site-" + Guid.NewGuid().ToString("N").Substring(0, 8));
+        public readonly string sUrl = "http://localhost:8765/";
+        private Process mySite;
+
+        public UpdateSite()
+        {
+            Directory.CreateDirectory(sFolder);
+            foreach (string sFile in Directory.GetFiles(Path.Combine(Server.sRepo, "stubs", "update-site")))
+                File.Copy(sFile, Path.Combine(sFolder, Path.GetFileName(sFile)));
+            mySite = Server.Run("python3", "-m http.server 8765 --bind 127.0.0.1 --directory " + sFolder);
+            Assert.True(Ui.WaitFor(() => { try { new System.Net.WebClient().DownloadString(sUrl + "Versions.xml"); return true; } catch (System.Net.WebException) { return false; } }));
+        }
+
+        /// <summary>
+        /// Changes Versions.xml: each pair is an element and its new text.
+        /// </summary>
+        public void Set(params string[] values)
+        {
+            string sVersions = File.ReadAllText(Path.Combine(sFolder, "Versions.xml"));
+            for (int i = 0; i < values.Length; i += 2)
+                sVersions = System.Text.RegularExpressions.Regex.Replace(sVersions, "<" + values[i] + ">[^<]*<", "<" + values[i] + ">" + values[i + 1] + "<");
+            File.WriteAllText(Path.Combine(sFolder, "Versions.xml"), sVersions);
+        }
+
+        public void Dispose()
+        {
+            mySite.Kill();
+            mySite.WaitForExit();
+            Directory.Delete(sFolder, true);
+        }
+    }
+
     public static class Ui
     {
         public const string sPassword = "AdminUtil1";
@@ -129,15 +166,14 @@ namespace JalriVo.Tests
         }
 
         /// <summary>
-        /// Starts the program's main window as Main does and logs in to the server. The user
-        /// settings are left as they are when fNewSettings is false.
+        /// Starts the program's main window as Main does, with new user settings, and logs in to
+        /// the server.
         /// </summary>
-        public static Form1 Start(Server myServer, bool fNewSettings = true)
+        public static Form1 Start(Server myServer, string sWebUpdate = "http://localhost:1/")
         {
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en-US");
-            if (fNewSettings)
-                NewUserSettings();
+            NewUserSettings(sWebUpdate);
             Form1 myForm = new Form1(myServer.sName);
             Answer(myForm.Show, Login(myServer.sName, sPassword));
             return myForm;
