@@ -83,7 +83,7 @@ namespace JalriVo.Tests
                     myTable = myTable.Parent;
                 Assert.True(myCulture.Name == "en-US" || myTable != CultureInfo.InvariantCulture, myCulture.Name + " has no table");
                 ResourceSet mySet = myResources.GetResourceSet(myTable, true, false);
-                Assert.Empty(keys.Where(k => string.IsNullOrEmpty(mySet.GetString(k))));
+                Assert.DoesNotContain(keys, k => string.IsNullOrEmpty(mySet.GetString(k)));
             }
         }
     }

@@ -1,7 +1,6 @@
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using System.Xml;
 using DevComponents.DotNetBar;
 using Xunit;
 
@@ -12,13 +11,6 @@ namespace JalriVo.Tests
     /// </summary>
     public class PagesTests
     {
-        private static string Setting(Server myServer, string sPath)
-        {
-            XmlDocument xmlDoc = new XmlDocument();
-            xmlDoc.LoadXml(myServer.Read("PTAdminSettings.xml"));
-            return xmlDoc.DocumentElement.SelectSingleNode(sPath).InnerText;
-        }
-
         [Fact]
         public void InfoShowsTheServiceSettingsOrThatTheyCannotBeRead()
         {
@@ -59,8 +51,8 @@ namespace JalriVo.Tests
                 Ui.Get<ButtonX>(myUsers, "buttonXSetPassword").PerformClick();
 
                 Assert.Equal("marek zoe", string.Join(" ", myList.Items.Cast<string>()));
-                Assert.Equal("2", Setting(myServer, "USERS_PAGE/SELECTED_OPTION"));
-                Assert.Equal("secret", Setting(myServer, "USERS_PAGE/PASSWORD"));
+                Assert.Equal("2", myServer.Setting("USERS_PAGE/SELECTED_OPTION"));
+                Assert.Equal("secret", myServer.Setting("USERS_PAGE/PASSWORD"));
                 myForm.Dispose();
 
                 myForm = Ui.Start(myServer);
@@ -85,9 +77,9 @@ namespace JalriVo.Tests
                 Ui.Get<TextBox>(myPage, "textBoxXSmtp").Text = "localhost";
                 Ui.Get<ButtonX>(myPage, "buttonXApplyChanges").PerformClick();
 
-                Assert.Equal("25", Setting(myServer, "SETTINGS_PAGE/WARNINGS/NOTIFY_ONDISCSNUM"));
-                Assert.Equal("1", Setting(myServer, "SETTINGS_PAGE/WARNINGS/NOTIFY_ONCARTSNUM"));
-                Assert.Equal("localhost", Setting(myServer, "SETTINGS_PAGE/EMAIL/SMTP_SERVER"));
+                Assert.Equal("25", myServer.Setting("SETTINGS_PAGE/WARNINGS/NOTIFY_ONDISCSNUM"));
+                Assert.Equal("1", myServer.Setting("SETTINGS_PAGE/WARNINGS/NOTIFY_ONCARTSNUM"));
+                Assert.Equal("localhost", myServer.Setting("SETTINGS_PAGE/EMAIL/SMTP_SERVER"));
                 myForm.Dispose();
 
                 myForm = Ui.Start(myServer);

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using System.Xml;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using Xunit;
@@ -14,13 +13,6 @@ namespace JalriVo.Tests
     /// </summary>
     public class SettingsLogsArchiveTests
     {
-        private static string Setting(Server myServer, string sPath)
-        {
-            XmlDocument xmlDoc = new XmlDocument();
-            xmlDoc.LoadXml(myServer.Read("PTAdminSettings.xml"));
-            return xmlDoc.DocumentElement.SelectSingleNode(sPath).InnerText;
-        }
-
         private static string Robot(CtrlSettings myPage)
         {
             return string.Join(" ", Ui.Get<CheckBoxX>(myPage, "checkBoxEnableBinSel").Checked,
@@ -46,8 +38,8 @@ namespace JalriVo.Tests
                 Ui.Get<ComboBoxEx>(myPage, "comboBoxExRightBin").SelectedIndex = 0;
                 Ui.Get<ButtonX>(myPage, "buttonXApplyChanges").PerformClick();
                 Assert.Equal("True 4 0 True", Robot(myPage));
-                Assert.Equal("4", Setting(myServer, "ROBOTS_PAGE/ROBOT[NAME='Robot 2']/BIN_SELECTION/LEFTBIN_TYPE"));
-                Assert.Equal("True", Setting(myServer, "ROBOTS_PAGE/ROBOT[NAME='Robot 2']/KIOSK_MODE"));
+                Assert.Equal("4", myServer.Setting("ROBOTS_PAGE/ROBOT[NAME='Robot 2']/BIN_SELECTION/LEFTBIN_TYPE"));
+                Assert.Equal("True", myServer.Setting("ROBOTS_PAGE/ROBOT[NAME='Robot 2']/KIOSK_MODE"));
                 myForm.Dispose();
 
                 myForm = Ui.Start(myServer);
@@ -168,7 +160,7 @@ namespace JalriVo.Tests
                 CtrlSavedJobs myPage = Ui.Open<CtrlSavedJobs>(myForm, "buttonItemSavedJobs", "ctrlSavedJobs1");
                 Assert.True(Ui.WaitFor(() => Ui.Get<ListView>(myPage, "listView1").Items.Count == 3));
                 Ui.Get<Slider>(myPage, "slider1").Value = 60;
-                Assert.Equal("60", Setting(myServer, "ARCHIVEDJOBS_PAGE/JOB_FREE_SPACE"));
+                Assert.Equal("60", myServer.Setting("ARCHIVEDJOBS_PAGE/JOB_FREE_SPACE"));
                 Assert.Equal("Space for new jobs:\n60 GB", Ui.Get<LabelX>(myPage, "labelXJobSpace").Text);
                 myForm.Dispose();
             }

@@ -57,6 +57,16 @@ namespace JalriVo.Tests
             return File.ReadAllText(sShare + sFile);
         }
 
+        /// <summary>
+        /// A value of the share's PTAdminSettings.xml.
+        /// </summary>
+        public string Setting(string sPath)
+        {
+            System.Xml.XmlDocument xmlDoc = new System.Xml.XmlDocument();
+            xmlDoc.LoadXml(Read("PTAdminSettings.xml"));
+            return xmlDoc.DocumentElement.SelectSingleNode(sPath).InnerText;
+        }
+
         public void Dispose()
         {
             Stop();
