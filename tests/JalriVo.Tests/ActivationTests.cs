@@ -11,7 +11,7 @@ namespace JalriVo.Tests
     /// The Activation page (CtrlActivate) against the job server's stand-in, whose license server
     /// refuses every request.
     /// </summary>
-    public class ActivationTests
+    public class ActivationTests : UiTest
     {
         private static CtrlActivate Open(Form1 myForm)
         {

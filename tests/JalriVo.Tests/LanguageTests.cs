@@ -14,7 +14,7 @@ namespace JalriVo.Tests
     /// <summary>
     /// The interface languages: Form1's language combo and the string tables.
     /// </summary>
-    public class LanguageTests
+    public class LanguageTests : UiTest
     {
         [Fact]
         public void ChoosingALanguageSwitchesTheOpenPagesAndTheNextStartOpensInIt()

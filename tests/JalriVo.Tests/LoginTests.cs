@@ -11,7 +11,7 @@ namespace JalriVo.Tests
     /// <summary>
     /// Log in, Switch Server and the first page (Form1 with FormLogin).
     /// </summary>
-    public class LoginTests
+    public class LoginTests : UiTest
     {
         private static string Title(Form1 myForm)
         {

@@ -9,7 +9,7 @@ namespace JalriVo.Tests
     /// <summary>
     /// The Info, Users and Notifications pages against the stand-in server's share.
     /// </summary>
-    public class PagesTests
+    public class PagesTests : UiTest
     {
         [Fact]
         public void InfoShowsTheServiceSettingsOrThatTheyCannotBeRead()

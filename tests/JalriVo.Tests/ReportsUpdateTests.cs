@@ -10,7 +10,7 @@ namespace JalriVo.Tests
     /// <summary>
     /// The Reports and Update Server pages against the stand-in server, update site and SMTP server.
     /// </summary>
-    public class ReportsUpdateTests
+    public class ReportsUpdateTests : UiTest
     {
         private static string[] Reports(ListView myList)
         {

@@ -11,7 +11,7 @@ namespace JalriVo.Tests
     /// <summary>
     /// The Settings, Logs and Archived Jobs pages against the stand-in server's share.
     /// </summary>
-    public class SettingsLogsArchiveTests
+    public class SettingsLogsArchiveTests : UiTest
     {
         private static string Robot(CtrlSettings myPage)
         {

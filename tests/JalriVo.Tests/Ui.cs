@@ -29,17 +29,18 @@ namespace JalriVo.Tests
         {
             sName = sNameIn ?? "tmp\\jalrivo-" + Guid.NewGuid().ToString("N").Substring(0, 8);
             sShare = "/" + sName.Replace('\\', '/') + "/BRIROTECJobs/";
-            myService = Run("python3", "stubs/jobserver.py " + sName.Replace('\\', '/'));
-            Assert.True(Ui.WaitFor(() => File.Exists(sShare + "Log/BRIROTECService.log")), "the stand-in laid out no share");
+            myService = Run("python3", "stubs/jobserver.py " + sName.Replace('\\', '/'), true);
+            // The stand-in says it is serving once it has laid out the share.
+            Assert.StartsWith("serving", myService.StandardOutput.ReadLine());
             if (!fRunning)
             {
                 Stop();
             }
         }
 
-        public static Process Run(string sFile, string sArgs)
+        public static Process Run(string sFile, string sArgs, bool fReadOutput = false)
         {
-            ProcessStartInfo myInfo = new ProcessStartInfo(sFile, sArgs) { WorkingDirectory = sRepo, UseShellExecute = false };
+            ProcessStartInfo myInfo = new ProcessStartInfo(sFile, sArgs) { WorkingDirectory = sRepo, UseShellExecute = false, RedirectStandardOutput = fReadOutput };
             return Process.Start(myInfo);
         }
 
@@ -120,6 +121,18 @@ namespace JalriVo.Tests
             mySite.Kill();
             mySite.WaitForExit();
             Directory.Delete(sFolder, true);
+        }
+    }
+
+    /// <summary>
+    /// Disposes the windows a test left open, also when it failed, so the next test starts clean.
+    /// </summary>
+    public abstract class UiTest : IDisposable
+    {
+        public void Dispose()
+        {
+            for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
+                Application.OpenForms[i].Dispose();
         }
     }
 
