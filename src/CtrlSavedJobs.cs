@@ -133,7 +133,7 @@ namespace JalriVo
 
             mySettings.Refresh();
 
-            listView1.Items.Clear();
+            listView1.Invoke(new MethodInvoker(listView1.Items.Clear));
             dwTotalSize = 0;
             DirectoryInfo dir0 = new DirectoryInfo("\\\\" + sServer + "\\" + mySettings.sPath);
             if (dir0.Exists)
