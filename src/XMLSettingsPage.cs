@@ -30,9 +30,10 @@ namespace JalriVo
 				XmlElement rootNode = xmlDoc.CreateElement("BRIROTEC_ADMIN");
 				xmlDoc.AppendChild(rootNode);
 				xmlDoc.Save(sFile);
+				fInfo.Refresh();
 			}
 
-			if (fInfo.Attributes == FileAttributes.ReadOnly)
+			if ((fInfo.Attributes & FileAttributes.ReadOnly) == FileAttributes.ReadOnly)
 				fInfo.Attributes = FileAttributes.Normal;
 
 			sPassword = sPWord;
@@ -120,6 +121,8 @@ namespace JalriVo
 			}
 
 			XmlNode xmlParentOption = xmlDoc.DocumentElement.SelectSingleNode("SETTINGS_PAGE");
+			if (xmlParentOption == null)
+				xmlParentOption = xmlDoc.DocumentElement.AppendChild(xmlDoc.CreateElement("SETTINGS_PAGE"));
 			if (xmlParentOption != null)
 			{
 				XmlNode xmlParent = xmlParentOption.SelectSingleNode(sParent);
@@ -337,6 +340,8 @@ namespace JalriVo
 			}
 
 			XmlNode nodeApp = xmlDoc.DocumentElement.SelectSingleNode("SETTINGS_PAGE");
+			if (nodeApp == null)
+				nodeApp = xmlDoc.DocumentElement.AppendChild(xmlDoc.CreateElement("SETTINGS_PAGE"));
 			if (nodeApp != null)
 			{
 				xmlTmpOption = nodeApp.SelectSingleNode(sOption);

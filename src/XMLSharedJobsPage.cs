@@ -25,6 +25,7 @@ namespace JalriVo
 				XmlElement rootNode = xmlDoc.CreateElement("BRIROTEC_ADMIN");
 				xmlDoc.AppendChild(rootNode);
 				xmlDoc.Save(sFile);
+				fInfo.Refresh();
 			}
 
 			if (fInfo.Attributes != FileAttributes.Normal)
@@ -53,6 +54,8 @@ namespace JalriVo
 			}
 
 			XmlNode nodeApp = xmlDoc.DocumentElement.SelectSingleNode("ARCHIVEDJOBS_PAGE");
+			if (nodeApp == null)
+				nodeApp = xmlDoc.DocumentElement.AppendChild(xmlDoc.CreateElement("ARCHIVEDJOBS_PAGE"));
 			if (nodeApp != null)
 			{
 				xmlTmpOption = nodeApp.SelectSingleNode(sOption);

@@ -26,6 +26,7 @@ namespace JalriVo
 				XmlElement rootNode = xmlDoc.CreateElement("BRIROTEC_ADMIN");
 				xmlDoc.AppendChild(rootNode);
 				xmlDoc.Save(sFile);
+				fInfo.Refresh();
 			}
 
 			if (fInfo.Attributes != FileAttributes.Normal)
@@ -33,7 +34,7 @@ namespace JalriVo
 
 			nUsersSelectedOption = 0;
 			Users = new ArrayList();
-			password = "PW1234";
+			password = "";
 		}
 
 		public bool UpdateUsers()
@@ -54,6 +55,8 @@ namespace JalriVo
 			}
 
 			xmlSettings = xmlDoc.DocumentElement.SelectSingleNode("USERS_PAGE");
+			if (xmlSettings == null)
+				xmlSettings = xmlDoc.DocumentElement.AppendChild(xmlDoc.CreateElement("USERS_PAGE"));
 			if (xmlSettings != null)
 			{
 				xmlUsers = xmlSettings.SelectSingleNode("USERS");
@@ -104,6 +107,13 @@ namespace JalriVo
 			if (xmlDoc != null)
 			{
 				xmlOption = xmlDoc.DocumentElement.SelectSingleNode("USERS_PAGE/SELECTED_OPTION");
+				if (xmlOption == null)
+				{
+					XmlNode xmlSettings = xmlDoc.DocumentElement.SelectSingleNode("USERS_PAGE");
+					if (xmlSettings == null)
+						xmlSettings = xmlDoc.DocumentElement.AppendChild(xmlDoc.CreateElement("USERS_PAGE"));
+					xmlOption = xmlSettings.AppendChild(xmlDoc.CreateElement("SELECTED_OPTION"));
+				}
 				if (xmlOption != null)
 					xmlOption.InnerText = nUsersSelectedOption.ToString();
 				stm = new FileStream(sFile, FileMode.Create, FileAccess.Write, FileShare.ReadWrite);
@@ -137,6 +147,13 @@ namespace JalriVo
 			if (xmlDoc != null)
 			{
 				xmlOption = xmlDoc.DocumentElement.SelectSingleNode("USERS_PAGE/PASSWORD");
+				if (xmlOption == null)
+				{
+					XmlNode xmlSettings = xmlDoc.DocumentElement.SelectSingleNode("USERS_PAGE");
+					if (xmlSettings == null)
+						xmlSettings = xmlDoc.DocumentElement.AppendChild(xmlDoc.CreateElement("USERS_PAGE"));
+					xmlOption = xmlSettings.AppendChild(xmlDoc.CreateElement("PASSWORD"));
+				}
 				if (xmlOption != null)
 					xmlOption.InnerText = password;
 

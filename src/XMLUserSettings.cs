@@ -47,6 +47,7 @@ namespace JalriVo
 				XmlElement rootNode = xmlDoc.CreateElement("USER_SETTINGS");
 				xmlDoc.AppendChild(rootNode);
 				xmlDoc.Save(sFile);
+				fInfo.Refresh();
 			}
 
 			if (fInfo.Attributes != FileAttributes.Normal)

@@ -55,6 +55,7 @@ namespace JalriVo
 				catch(System.Exception ex)
 				{
 					string sTmp = String.Copy(ex.Message);
+					streamWeb.Close();
 					return;
 				}
 				if (docWeb != null)

@@ -61,6 +61,21 @@ namespace JalriVo.Tests
                 Assert.True(Ui.Get<RadioButton>(myUsers, "radioButtonPassword").Checked);
                 Assert.Equal("secret", Ui.Get<TextBox>(myUsers, "textBoxXPassword").Text);
                 myForm.Dispose();
+
+                // A new settings file holds no password and gets the users' section at the first save.
+                File.Delete(myServer.sShare + "PTAdminSettings.xml");
+                myForm = Ui.Start(myServer);
+                myUsers = Ui.Open<CtrlUsers>(myForm, "buttonItemUsers", "ctrlUsers1");
+                Assert.Equal("", Ui.Get<TextBox>(myUsers, "textBoxXPassword").Text);
+                Ui.Get<TextBox>(myUsers, "textBoxXUser").Text = "zoe";
+                Ui.Get<ButtonX>(myUsers, "buttonXAdd").PerformClick();
+                Ui.Get<RadioButton>(myUsers, "radioButtonList").PerformClick();
+                Ui.Get<TextBox>(myUsers, "textBoxXPassword").Text = "secret";
+                Ui.Get<ButtonX>(myUsers, "buttonXSetPassword").PerformClick();
+                Assert.Equal("zoe", myServer.Setting("USERS_PAGE/USERS"));
+                Assert.Equal("1", myServer.Setting("USERS_PAGE/SELECTED_OPTION"));
+                Assert.Equal("secret", myServer.Setting("USERS_PAGE/PASSWORD"));
+                myForm.Dispose();
             }
         }
 
@@ -87,6 +102,14 @@ namespace JalriVo.Tests
                 Assert.Equal(25, Ui.Get<NumericUpDown>(myPage, "numericUpDownDiscs").Value);
                 Assert.Equal(1, Ui.Get<NumericUpDown>(myPage, "numericUpDownCarts").Value);
                 Assert.Equal("localhost", Ui.Get<TextBox>(myPage, "textBoxXSmtp").Text);
+                myForm.Dispose();
+
+                File.Delete(myServer.sShare + "PTAdminSettings.xml");
+                myForm = Ui.Start(myServer);
+                myPage = Ui.Open<CtrlNotificationUser>(myForm, "buttonItemNotifications", "ctrlNotificationUsers1");
+                Ui.Get<TextBox>(myPage, "textBoxXSmtp").Text = "localhost";
+                Ui.Get<ButtonX>(myPage, "buttonXApplyChanges").PerformClick();
+                Assert.Equal("localhost", myServer.Setting("SETTINGS_PAGE/EMAIL/SMTP_SERVER"));
                 myForm.Dispose();
             }
         }

@@ -163,6 +163,11 @@ namespace JalriVo.Tests
                 Assert.Equal("60", myServer.Setting("ARCHIVEDJOBS_PAGE/JOB_FREE_SPACE"));
                 Assert.Equal("Space for new jobs:\n60 GB", Ui.Get<LabelX>(myPage, "labelXJobSpace").Text);
                 myForm.Dispose();
+
+                // A new settings file gets the section at the first save.
+                File.Delete(myServer.sShare + "PTAdminSettings.xml");
+                Assert.True(new XMLSharedJobsPage(myServer.sShare).SetAppOption("JOB_FREE_SPACE", "70"));
+                Assert.Equal("70", myServer.Setting("ARCHIVEDJOBS_PAGE/JOB_FREE_SPACE"));
             }
         }
 
