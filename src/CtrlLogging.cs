@@ -20,6 +20,11 @@ namespace JalriVo
         /// </summary>
         public bool fUpdateThreadRunning;
 
+        /// <summary>
+        /// Lines of the log read so far, listed or skipped; the index of the first unread line.
+        /// </summary>
+        private int nLinesRead;
+
         public CtrlLogging(StringHandler myStringHandlerIn)
         {
             InitializeComponent();
@@ -79,11 +84,14 @@ namespace JalriVo
                 catch (System.Exception excep)
                 {
                     string st = excep.Message;
+                    fs.Close();
                     return;
                 }
 
+                nLinesRead = 0;
                 while ((sLogLine = sr.ReadLine()) != null)
                 {
+                    nLinesRead++;
                     if (sLogLine.Length > 1)
                     {
                         string[] lineItems = sLogLine.Split(sDelimiter.ToCharArray());
@@ -98,8 +106,7 @@ namespace JalriVo
 
                                 if (lineItems.Length > 8)
                                 {
-                                    dt = DateTime.Parse(lineItems[8].TrimStart(new char[] { '"' }).TrimEnd(new char[] { '"' }));
-                                    fDateTime = true;
+                                    fDateTime = DateTime.TryParse(lineItems[8].TrimStart(new char[] { '"' }).TrimEnd(new char[] { '"' }), out dt);
                                 }
 
                                 // Image indices follow imageList1: 0 Error, 1 Information, 3
@@ -194,8 +201,9 @@ namespace JalriVo
 
         /// <summary>
         /// Appends lines written since the last read. Runs on the UI thread because the watcher's
-        /// SynchronizingObject is this control. The current item count is taken as the index of the
-        /// first unread line. If the file cannot be opened, the list is left unchanged.
+        /// SynchronizingObject is this control. Reading goes on from the first unread line, and lines
+        /// with fewer than five fields are skipped. If the file cannot be opened, the list is left
+        /// unchanged.
         /// </summary>
         private void RefreshLog()
         {
@@ -205,7 +213,7 @@ namespace JalriVo
 
             try
             {
-                f = new StreamReader(sLogFile, System.Text.Encoding.ASCII);
+                f = new StreamReader(new FileStream(sLogFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite), System.Text.Encoding.ASCII);
             }
             catch (System.Exception excep)
             {
@@ -228,21 +236,21 @@ namespace JalriVo
             // Redrawing is held off until all new lines are added and sorted.
             this.listViewLogViewer.BeginUpdate();
 
-            // More items than complete lines means the file has become shorter, so the list is
-            // rebuilt from scratch.
-            if (this.listViewLogViewer.Items.Count > logLines.Length - 1)
+            // More lines read than complete lines means the file has become shorter, so the list
+            // is rebuilt from scratch.
+            if (nLinesRead > logLines.Length - 1)
             {
                 this.listViewLogViewer.Items.Clear();
                 this.UpdateCompleteLog();
             }
             else
             {
-                for (int idx = this.listViewLogViewer.Items.Count; idx < logLines.Length - 1; idx++)
+                for (int idx = nLinesRead; idx < logLines.Length - 1; idx++)
                 {
 
                     string sLogLine = logLines[idx];
 
-                    if (sLogLine.Length > 4)
+                    if (sLogLine.Split(sDelimiter.ToCharArray()).Length > 4)
                     {
                         string[] lineItems = sLogLine.Split(sDelimiter.ToCharArray());
                         DateTime dt = new DateTime();
@@ -250,8 +258,7 @@ namespace JalriVo
 
                         if (lineItems.Length >= 9)
                         {
-                            dt = DateTime.Parse(lineItems[8].TrimStart(new char[] { '"' }).TrimEnd(new char[] { '"' }));
-                            fDateTime = true;
+                            fDateTime = DateTime.TryParse(lineItems[8].TrimStart(new char[] { '"' }).TrimEnd(new char[] { '"' }), out dt);
                         }
 
                         int nImage = 1;
@@ -282,6 +289,7 @@ namespace JalriVo
                         this.listViewLogViewer.Items.Add(curItem);
                     }
                 }
+                nLinesRead = logLines.Length - 1;
             }
             f.Close();
 

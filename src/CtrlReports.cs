@@ -168,7 +168,17 @@ namespace JalriVo
                 objMail.Attachments.Add(new Attachment(sFile));
             }
             smtp.DeliveryMethod = SmtpDeliveryMethod.Network;
-            smtp.Send(objMail);
+            try
+            {
+                smtp.Send(objMail);
+            }
+            finally
+            {
+                // Disposing the attachments closes the report, so it can be deleted.
+                objMail.Attachments.Dispose();
+                objMail.Dispose();
+                smtp.Dispose();
+            }
         }
 
         /// <summary>

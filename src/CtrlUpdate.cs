@@ -90,7 +90,7 @@ namespace JalriVo
             string sLCDVersion = this.myServiceSettings.sLCDVersion;
 
             // Check to see if we are waiting for an install and if it was completed
-            if (!labelXUpdateCurrentVer.Text.Contains(sBRIROTECServiceVersion) || !labelXUpdateCurrentVerLCD.Text.Contains(sLCDVersion))
+            if (!labelXUpdateCurrentVer.Text.Contains(sBRIROTECServiceVersion) || (!labelXUpdateCurrentVerLCD.Text.Contains(sLCDVersion) && !string.Equals(sLCDVersion, "0.0.0.0")))
             {
                 // The new version number is present
                 timerCheckVersion.Stop();
@@ -290,6 +290,7 @@ namespace JalriVo
                 myTransferMessage.sClient = System.Environment.MachineName;
                 myTransferMessage.sParam = fileSavePath;
                 myTransferMessage.SendMessage(@"\\" + this.sServer);
+                e.Result = true;
             }
             catch (Exception ex)
             {
@@ -299,6 +300,13 @@ namespace JalriVo
 
         private void backgroundWorkerGetUpdate_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            // Without the request sent nothing will be installed, so the wait ends here.
+            if (e.Result == null)
+            {
+                this.timerCheckVersion.Stop();
+                this.fUpdateInProcess.Close();
+                DevComponents.DotNetBar.MessageBoxEx.Show(this.myStringHandler.GetString("fUpdateUnableToAccessNet"), this.myStringHandler.GetString("cError"), MessageBoxButtons.OK);
+            }
         }
 
         private void timerCheckVersion_Tick(object sender, EventArgs e)

@@ -628,6 +628,11 @@ namespace JalriVo
 				ctrlUsers1.UpdateStrings();
 				ctrlUsers1.Invalidate();
 			}
+			if ( ctrlReports1 != null )
+			{	
+				ctrlReports1.UpdateStrings();
+				ctrlReports1.Invalidate();
+			}
 
 			UpdateStrings();
 

@@ -84,6 +84,8 @@ namespace JalriVo.Tests
                 Assert.Contains("To: support@example.com", sSent);
                 Assert.Contains("Report_1.zip", sSent);
                 Assert.Contains(Convert.ToBase64String(System.Text.Encoding.ASCII.GetBytes("zip data")), sSent);
+                // The report is closed again once sent, so it can be deleted.
+                new FileStream(myServer.sShare + "Reports/Report_1.zip", FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
                 Directory.Delete(sMail, true);
                 myForm.Dispose();
             }
@@ -167,6 +169,19 @@ namespace JalriVo.Tests
                 Assert.False(Ui.Get<ButtonX>(myPage, "buttonXUpdateXRn").Enabled);
                 myPage.FindForm().Dispose();
 
+                // Without an LCD (0.0.0.0) the progress stays up until the service's version changes.
+                File.WriteAllText(myServer.sShare + "PTServiceSettings.xml", myServer.Read("PTServiceSettings.xml").Replace("1.1.0.0", "0.0.0.0"));
+                myPage = OpenUpdate(myServer, mySite.sUrl);
+                Form myProgress = Ui.Get<Form>(myPage, "fUpdateInProcess");
+                Ui.Get<ButtonX>(myPage, "buttonXUpdateXRn").PerformClick();
+                Assert.True(Ui.WaitFor(() => !Ui.Get<System.ComponentModel.BackgroundWorker>(myPage, "backgroundWorkerGetUpdate").IsBusy));
+                Ui.Call(myPage, "timerCheckVersion_Tick");
+                Assert.True(myProgress.Visible);
+                File.WriteAllText(myServer.sShare + "PTServiceSettings.xml", myServer.Read("PTServiceSettings.xml").Replace("2.0.0.0", "2.1.0.0"));
+                Ui.Call(myPage, "timerCheckVersion_Tick");
+                Assert.False(myProgress.Visible);
+                myPage.FindForm().Dispose();
+
                 // Without the service settings the site's VERSION is compared, not VERSION_2.
                 File.Delete(myServer.sShare + "PTServiceSettings.xml");
                 myPage = OpenUpdate(myServer, mySite.sUrl);
@@ -190,15 +205,20 @@ namespace JalriVo.Tests
                 Assert.False(Ui.Get<Form>(myPage, "fUpdateInProcess").Visible);
                 myPage.FindForm().Dispose();
 
+                // An update that cannot be downloaded or saved ends the wait with an error.
                 File.Delete(myServer.sShare + "Clients/PC7/Job9.ptpi");
-                mySite.Set("UPDATE_FILE", "../ServiceUpdate.upd");
-                myPage = OpenUpdate(myServer, mySite.sUrl);
-                Ui.Get<ButtonX>(myPage, "buttonXUpdateXRn").PerformClick();
-                Ui.WaitFor(() => false, 2000);
+                foreach (string sFile in new[] { "Missing.upd", "../ServiceUpdate.upd" })
+                {
+                    mySite.Set("UPDATE_FILE", sFile);
+                    myPage = OpenUpdate(myServer, mySite.sUrl);
+                    texts = Ui.Answer(Ui.Get<ButtonX>(myPage, "buttonXUpdateXRn").PerformClick, Ui.Press(DialogResult.OK));
+                    Assert.Equal("Unable to reach the update site", texts.Single());
+                    Assert.False(Ui.Get<Form>(myPage, "fUpdateInProcess").Visible);
+                    Ui.Get<Form>(myPage, "fUpdateInProcess").Dispose();
+                    myPage.FindForm().Dispose();
+                }
                 Assert.False(File.Exists(myServer.sShare + "ServiceUpdate.upd"));
                 Assert.DoesNotContain("MSG_UPDATESOFTWARE", myServer.Read("Log/BRIROTECService.log"));
-                Ui.Get<Form>(myPage, "fUpdateInProcess").Dispose();
-                myPage.FindForm().Dispose();
             }
         }
     }

@@ -81,18 +81,28 @@ namespace JalriVo.Tests
         {
             using (Server myServer = new Server(false))
             {
+                string sLog = myServer.sShare + "Log/BRIROTECService.log";
+                File.AppendAllText(sLog, "\"0\";\"Information\";\"x\";\"Clock unset\";\"0\";\"\";\"\";\"\";\"--:--\"\n");
                 Form1 myForm = Ui.Start(myServer);
                 CtrlLogging myPage = Ui.Open<CtrlLogging>(myForm, "buttonItemLogging", "ctrlLogging1");
                 ListView myList = Ui.Get<ListView>(myPage, "listViewLogViewer");
-                Assert.True(Ui.WaitFor(() => myList.Items.Count == 8));
+                Assert.True(Ui.WaitFor(() => myList.Items.Count == 9));
+                Assert.Equal("Info|Unknown|Clock unset|1", Row(myList.Items[8]));
                 Assert.Equal("Info|" + DateTime.Parse("2026-12-01 08:00:02") + "|Service started|1", Row(myList.Items[0]));
                 Assert.Equal("Warning|" + DateTime.Parse("2026-12-01 09:12:40") + "|Left bin is empty|3", Row(myList.Items[2]));
                 Assert.Equal("Error|" + DateTime.Parse("2026-12-02 14:06:03") + "|Printer cartridge missing|0", Row(myList.Items[5]));
 
-                File.AppendAllText(myServer.sShare + "Log/BRIROTECService.log", "\"9\";\"Critical\";\"Robot 1\";\"Lid open\";\"0\";\"\";\"\";\"\";\"2026-12-13 09:00:00\"\n\"10\";\"Warning\";\"x\";\"Disk low\";\"0\"\n");
-                Assert.True(Ui.WaitFor(() => myList.Items.Count == 10));
-                Assert.Equal("Error|" + DateTime.Parse("2026-12-13 09:00:00") + "|Lid open|0", Row(myList.Items[8]));
-                Assert.Equal("Warning|Unknown|Disk low|3", Row(myList.Items[9]));
+                File.AppendAllText(sLog, "\"9\";\"Critical\";\"Robot 1\";\"Lid open\";\"0\";\"\";\"\";\"\";\"2026-12-13 09:00:00\"\n\"10\";\"Warning\";\"x\";\"Disk low\";\"0\"\n");
+                Assert.True(Ui.WaitFor(() => myList.Items.Count == 11));
+                Assert.Equal("Error|" + DateTime.Parse("2026-12-13 09:00:00") + "|Lid open|0", Row(myList.Items[9]));
+                Assert.Equal("Warning|Unknown|Disk low|3", Row(myList.Items[10]));
+
+                // A short line is skipped and read only once, like every other line.
+                File.AppendAllText(sLog, "\"11\";\"Info\"\n\"12\";\"Information\";\"x\";\"Paused\";\"0\";\"\";\"\";\"\";\"--:--\"\n");
+                Assert.True(Ui.WaitFor(() => myList.Items.Count == 12));
+                File.AppendAllText(sLog, "\"13\";\"Information\";\"x\";\"Resumed\";\"0\"\n");
+                Assert.True(Ui.WaitFor(() => myList.Items.Count == 13));
+                Assert.Equal("Info|Unknown|Paused|1 Info|Unknown|Resumed|1", Row(myList.Items[11]) + " " + Row(myList.Items[12]));
                 myForm.Dispose();
             }
         }
