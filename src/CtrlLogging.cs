@@ -250,9 +250,9 @@ namespace JalriVo
 
                     string sLogLine = logLines[idx];
 
-                    if (sLogLine.Split(sDelimiter.ToCharArray()).Length > 4)
+                    string[] lineItems = sLogLine.Split(sDelimiter.ToCharArray());
+                    if (lineItems.Length > 4)
                     {
-                        string[] lineItems = sLogLine.Split(sDelimiter.ToCharArray());
                         DateTime dt = new DateTime();
                         fDateTime = false;
 

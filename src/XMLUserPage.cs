@@ -37,6 +37,17 @@ namespace JalriVo
 			password = "";
 		}
 
+		/// <summary>
+		/// The loaded document's USERS_PAGE section, added when it is missing.
+		/// </summary>
+		private XmlNode UsersPage()
+		{
+			XmlNode xmlSettings = xmlDoc.DocumentElement.SelectSingleNode("USERS_PAGE");
+			if (xmlSettings == null)
+				xmlSettings = xmlDoc.DocumentElement.AppendChild(xmlDoc.CreateElement("USERS_PAGE"));
+			return xmlSettings;
+		}
+
 		public bool UpdateUsers()
 		{
 			FileStream stm;
@@ -54,9 +65,7 @@ namespace JalriVo
 				return false;
 			}
 
-			xmlSettings = xmlDoc.DocumentElement.SelectSingleNode("USERS_PAGE");
-			if (xmlSettings == null)
-				xmlSettings = xmlDoc.DocumentElement.AppendChild(xmlDoc.CreateElement("USERS_PAGE"));
+			xmlSettings = UsersPage();
 			if (xmlSettings != null)
 			{
 				xmlUsers = xmlSettings.SelectSingleNode("USERS");
@@ -108,12 +117,7 @@ namespace JalriVo
 			{
 				xmlOption = xmlDoc.DocumentElement.SelectSingleNode("USERS_PAGE/SELECTED_OPTION");
 				if (xmlOption == null)
-				{
-					XmlNode xmlSettings = xmlDoc.DocumentElement.SelectSingleNode("USERS_PAGE");
-					if (xmlSettings == null)
-						xmlSettings = xmlDoc.DocumentElement.AppendChild(xmlDoc.CreateElement("USERS_PAGE"));
-					xmlOption = xmlSettings.AppendChild(xmlDoc.CreateElement("SELECTED_OPTION"));
-				}
+					xmlOption = UsersPage().AppendChild(xmlDoc.CreateElement("SELECTED_OPTION"));
 				if (xmlOption != null)
 					xmlOption.InnerText = nUsersSelectedOption.ToString();
 				stm = new FileStream(sFile, FileMode.Create, FileAccess.Write, FileShare.ReadWrite);
@@ -148,12 +152,7 @@ namespace JalriVo
 			{
 				xmlOption = xmlDoc.DocumentElement.SelectSingleNode("USERS_PAGE/PASSWORD");
 				if (xmlOption == null)
-				{
-					XmlNode xmlSettings = xmlDoc.DocumentElement.SelectSingleNode("USERS_PAGE");
-					if (xmlSettings == null)
-						xmlSettings = xmlDoc.DocumentElement.AppendChild(xmlDoc.CreateElement("USERS_PAGE"));
-					xmlOption = xmlSettings.AppendChild(xmlDoc.CreateElement("PASSWORD"));
-				}
+					xmlOption = UsersPage().AppendChild(xmlDoc.CreateElement("PASSWORD"));
 				if (xmlOption != null)
 					xmlOption.InnerText = password;
 
