@@ -152,7 +152,7 @@ namespace JalriVo
 
 			// Set strings in selected language
 
-			if ( mySettings.nLanguage == 99 ) 
+			if ( mySettings.nLanguage == (uint)Languages.LANG_NONE ) 
 			{
 				// Unitialized, should only happen on first time install, so match up w language settings
 				if ( Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName == "es" )
@@ -196,7 +196,7 @@ namespace JalriVo
 			{
 				// Stored values that match no branch in SetLanguage end up in its final else and
 				// are saved back as English.
-				SetLanguage((Languages)(int)mySettings.nLanguage );
+				SetLanguage((Languages)mySettings.nLanguage );
 			}
 			Invalidate();
 		}

@@ -40,7 +40,7 @@ namespace JalriVo
 			nWarnDiscs = 0;
 			nWarnCarts = 0;
 			RobotSettings = new ArrayList();
-			nLanguage = 99;
+			nLanguage = (uint)Languages.LANG_NONE;
 		}
 
 		public void Refresh()

@@ -56,7 +56,7 @@ namespace JalriVo
 			sServer = "";
 			sPassword = "";
 			sWebUpdate = @"www.vendor.example/downloads\Updates\Service\";
-			nLanguage = 99;
+			nLanguage = (uint)Languages.LANG_NONE;
 			ServerList = new ArrayList();
 			Refresh();
 		}
