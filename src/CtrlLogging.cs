@@ -222,16 +222,11 @@ namespace JalriVo
             }
 
             string sLine = f.ReadToEnd();
-            Environment.NewLine.ToCharArray();
 
             // The part after the last '\n' is empty or a line still being written, so only Length
             // - 1 entries are used. Example: "a\nb\nc" splits into 3 entries, and only a and b are
             // read.
             string[] logLines = sLine.Split('\n');
-
-            int totalLines = 0;
-
-            totalLines = this.listViewLogViewer.Items.Count;
 
             // Redrawing is held off until all new lines are added and sorted.
             this.listViewLogViewer.BeginUpdate();
@@ -300,7 +295,7 @@ namespace JalriVo
 
         /// <summary>
         /// A single write can raise several Changed events. Each refresh only adds lines beyond the
-        /// current item count.
+        /// lines already read.
         /// </summary>
         private void fileSystemWatcher1_Changed(object sender, FileSystemEventArgs e)
         {
