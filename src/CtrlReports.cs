@@ -32,12 +32,12 @@ namespace JalriVo
         {
             this.UpdateStrings();
 
-            if (!Directory.Exists(@"\\" + sServer + @"\" + "BRIROTECJobs" + @"\" + "Reports"))
+            if (!Directory.Exists(@"\\" + sServer + @"\BRIROTECJobs\Reports"))
             {
-                Directory.CreateDirectory(@"\\" + sServer + @"\" + "BRIROTECJobs" + @"\" + "Reports");
+                Directory.CreateDirectory(@"\\" + sServer + @"\BRIROTECJobs\Reports");
             }
 
-            fileSystemWatcher1.Path = new DirectoryInfo(@"\\" + sServer + @"\" + "BRIROTECJobs" + @"\" + "Reports").FullName;
+            fileSystemWatcher1.Path = new DirectoryInfo(@"\\" + sServer + @"\BRIROTECJobs\Reports").FullName;
             UpdateUI(null);
         }
 
@@ -50,7 +50,7 @@ namespace JalriVo
         {
             this.listViewExReports.Items.Clear();
 
-            DirectoryInfo myDir = new DirectoryInfo(@"\\" + sServer + @"\" + "BRIROTECJobs" + @"\" + "Reports");
+            DirectoryInfo myDir = new DirectoryInfo(@"\\" + sServer + @"\BRIROTECJobs\Reports");
             FileInfo[] files = myDir.GetFiles();
 
             foreach (FileInfo file in files)
@@ -96,7 +96,7 @@ namespace JalriVo
         {
             if (this.listViewExReports.SelectedItems.Count > 0)
             {
-                string fullFileName = @"\\" + sServer + @"\" + "BRIROTECJobs" + @"\" + "Reports" + @"\" + this.listViewExReports.SelectedItems[0].SubItems[0].Text;
+                string fullFileName = @"\\" + sServer + @"\BRIROTECJobs\Reports\" + this.listViewExReports.SelectedItems[0].SubItems[0].Text;
                 // The file may have been removed since the list was built, so its existence is
                 // checked again.
                 if (File.Exists(fullFileName))
@@ -105,7 +105,7 @@ namespace JalriVo
                     if (formEmail.ShowDialog() == DialogResult.OK)
                     {
                         // Get the server settings
-                        XMLSettingsPage serverSettings = new XMLSettingsPage(@"\\" + this.sServer + @"\" + "BRIROTECJobs" + @"\");
+                        XMLSettingsPage serverSettings = new XMLSettingsPage(@"\\" + this.sServer + @"\BRIROTECJobs\");
                         serverSettings.Refresh();
                         // Without an SMTP server in the server settings, only the error message is
                         // shown and nothing is sent.
@@ -139,7 +139,7 @@ namespace JalriVo
         {
             if (this.listViewExReports.SelectedItems.Count > 0)
             {
-                string fullFileName = @"\\" + sServer + @"\" + "BRIROTECJobs" + @"\" + "Reports" + @"\" + this.listViewExReports.SelectedItems[0].SubItems[0].Text;
+                string fullFileName = @"\\" + sServer + @"\BRIROTECJobs\Reports\" + this.listViewExReports.SelectedItems[0].SubItems[0].Text;
                 if (File.Exists(fullFileName))
                 {
                     File.Delete(fullFileName);
@@ -156,7 +156,7 @@ namespace JalriVo
         public void SendEmail(string sSmtpServer, string sFrom, string sTo, string sSubject, string sBody, string sFile)
         {
             MailMessage objMail = new MailMessage();
-            objMail.From = new MailAddress(sFrom, sFrom); ;
+            objMail.From = new MailAddress(sFrom, sFrom);
             objMail.To.Add(new MailAddress(sTo));
             objMail.Subject = sSubject;
             objMail.Body = sBody;
