@@ -31,22 +31,22 @@ namespace JalriVo
             myServiceSettings.Refresh();
 
             // The same division sets the slider maximum in Load, so the two must stay in step.
-            uint nFreeSpaceOtherJobsMB = (uint)(myServiceSettings.nDriveTotalSpace / (1024 * 1024));
+            uint nFreeSpaceOtherJobsGB = (uint)(myServiceSettings.nDriveTotalSpace / (1024 * 1024));
 
             labelXJobSpace.Text = myStringHandler.GetString("fArchiveJobSpace") + "\n" + mySettings.nJobFreeSpace.ToString() + " GB";
             listView1.Columns[3].Text = myStringHandler.GetString("cSize") + " (MB)";
 
             uint nPercentFull;
             // The limit is the drive figure minus the slider value, e.g. 500 - 20 = 480.
-            uint nSizeLimitMB = (uint)(nFreeSpaceOtherJobsMB-slider1.Value);
-            uint nSizeMB = (dwTotalSize / (1024*1024) );
+            uint nSizeLimitGB = (uint)(nFreeSpaceOtherJobsGB-slider1.Value);
+            uint nSizeGB = (dwTotalSize / (1024*1024) );
 
             // A zero limit reports 100% instead of dividing by zero. Otherwise, e.g. 120 used of
             // 480 gives 25.
-            if (nSizeLimitMB == 0)
+            if (nSizeLimitGB == 0)
                 nPercentFull = 100;
             else
-                nPercentFull = (nSizeMB * 100) / nSizeLimitMB;
+                nPercentFull = (nSizeGB * 100) / nSizeLimitGB;
 
 
             if (nPercentFull > 100)
@@ -59,7 +59,7 @@ namespace JalriVo
             }
             progressBarX1.Value = (int)nPercentFull;
 
-            progressBarX1.Text = nPercentFull.ToString() + "% " + myStringHandler.GetString("cFull") + " (" + nSizeMB.ToString() + " "+myStringHandler.GetString("cOf")+" " + nSizeLimitMB.ToString() + " GB)";
+            progressBarX1.Text = nPercentFull.ToString() + "% " + myStringHandler.GetString("cFull") + " (" + nSizeGB.ToString() + " "+myStringHandler.GetString("cOf")+" " + nSizeLimitGB.ToString() + " GB)";
         }
 
         private void CtrlSavedJobs_Load(object sender, EventArgs e)
@@ -72,13 +72,13 @@ namespace JalriVo
             mySettings = new XMLSharedJobsPage("\\\\" + sServer + "\\BRIROTECJobs\\");
             mySettings.Refresh();
 
-            uint nFreeSpaceOtherJobsMB = (uint)(myServiceSettings.nDriveTotalSpace / (1024 * 1024));
+            uint nFreeSpaceOtherJobsGB = (uint)(myServiceSettings.nDriveTotalSpace / (1024 * 1024));
             labelXMin.Text = "20 GB";
-            labelXMax.Text = nFreeSpaceOtherJobsMB.ToString() + " GB";
+            labelXMax.Text = nFreeSpaceOtherJobsGB.ToString() + " GB";
             labelXJobSpace.Text = myStringHandler.GetString("fArchiveJobSpace") + "\n" + mySettings.nJobFreeSpace.ToString() + " GB";
 
             slider1.Minimum = 20;
-            slider1.Maximum = (int)nFreeSpaceOtherJobsMB;
+            slider1.Maximum = (int)nFreeSpaceOtherJobsGB;
 
             // The range is set first so the stored value fits between 20 and Maximum. Setting
             // Value raises ValueChanged, but it then equals nJobFreeSpace, so the handler writes
@@ -135,10 +135,10 @@ namespace JalriVo
 
             listView1.Invoke(new MethodInvoker(listView1.Items.Clear));
             dwTotalSize = 0;
-            DirectoryInfo dir0 = new DirectoryInfo("\\\\" + sServer + "\\" + mySettings.sPath);
-            if (dir0.Exists)
+            DirectoryInfo dirArchivedJobs = new DirectoryInfo("\\\\" + sServer + "\\" + mySettings.sPath);
+            if (dirArchivedJobs.Exists)
             {
-                FileInfo[] files = dir0.GetFiles();
+                FileInfo[] files = dirArchivedJobs.GetFiles();
                 foreach (FileInfo file in files)
                 {
                     // The comparison is exact and case-sensitive, so a ".PTPT" file is not listed.
@@ -233,9 +233,9 @@ namespace JalriVo
                 if (dirArchive.Exists)
                     System.IO.Directory.Delete(dirArchive.FullName, true);
 
-                FileInfo file2 = new FileInfo("\\\\" + sServer + "\\" + mySettings.sPath + "\\" + sArchivedJob);
-                if( file2.Exists)
-                    System.IO.File.Delete(file2.FullName);
+                FileInfo fileArchivedJob = new FileInfo("\\\\" + sServer + "\\" + mySettings.sPath + "\\" + sArchivedJob);
+                if( fileArchivedJob.Exists)
+                    System.IO.File.Delete(fileArchivedJob.FullName);
 
             
                 listView1.Items.RemoveAt(listView1.SelectedItems[0].Index);
