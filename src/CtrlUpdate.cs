@@ -109,11 +109,11 @@ namespace JalriVo
                 VersionCompare vcCompare = UtilityFunctions.CompareVersion(sBRIROTECServiceVersion, this.myWebUpdate.sCurrentVersion);
 
                 // Checks the version number of the LCD
-                VersionCompare vcCompare1 = UtilityFunctions.CompareVersion(sLCDVersion, this.myWebUpdate.sCurrentLCDVersion);
+                VersionCompare vcCompareLCD = UtilityFunctions.CompareVersion(sLCDVersion, this.myWebUpdate.sCurrentLCDVersion);
 
                 // Compare the version numbers to be sure that the install version isn't old or the same as the version on the update web site
                 if ((vcCompare == VersionCompare.SECOND_HIGHER && sBRIROTECServiceVersion != null) ||
-                    (vcCompare1 == VersionCompare.SECOND_HIGHER && sLCDVersion != null && !string.Equals(sLCDVersion, "0.0.0.0")))
+                    (vcCompareLCD == VersionCompare.SECOND_HIGHER && sLCDVersion != null && !string.Equals(sLCDVersion, "0.0.0.0")))
                 {
                     // The supplied version number is higher, a new version of the software is available
                     if (this.myWebUpdate.nUpdateType == UpdateType.UPDATE_CRITICAL)
